@@ -29,15 +29,14 @@ namespace MdmTool
         /// <summary>
         /// Holds the inbound and outbound rules together in one flat list. updateNetFilter fills
         /// it, and its positions match the list box rows in detail mode. Each table can return up
-        /// to NF_RULE_TBL_OP_MAX_NUM rules, so this size assumes both tables together stay within
-        /// one table's limit.
+        /// to NF_RULE_TBL_OP_MAX_NUM rules, so it has room for both tables.
         /// </summary>
-        MdmDriverEntity.NF_TRANSPORT_RULE[] mRuleList = new MdmDriverEntity.NF_TRANSPORT_RULE[MdmDriverEntity.NF_RULE_TBL_OP_MAX_NUM];
+        MdmDriverEntity.NF_TRANSPORT_RULE[] mRuleList = new MdmDriverEntity.NF_TRANSPORT_RULE[2 * MdmDriverEntity.NF_RULE_TBL_OP_MAX_NUM];
         /// <summary>
         /// A parallel array that records which table, inbound or outbound, each entry of mRuleList
         /// came from. It is needed to delete a rule from the right table.
         /// </summary>
-        MdmDriverEntity.ENUM_RULE_TBL_IDX[] mRuleIdxList = new MdmDriverEntity.ENUM_RULE_TBL_IDX[MdmDriverEntity.NF_RULE_TBL_OP_MAX_NUM];
+        MdmDriverEntity.ENUM_RULE_TBL_IDX[] mRuleIdxList = new MdmDriverEntity.ENUM_RULE_TBL_IDX[2 * MdmDriverEntity.NF_RULE_TBL_OP_MAX_NUM];
         /// <summary>
         /// Keyed by the numeric address, so an address that appears in several rules shows up as a
         /// single row in the simple view.
@@ -516,7 +515,7 @@ namespace MdmTool
             }
 
             //更新列表框当前状态
-            UInt32 fileCount = 0;
+            UInt32 fileCount = MdmDriverEntity.FILE_LIST_MAX_NUM;
             int ret = NativeMethods.GetFileDirProtectedList(filelist, ref fileCount);
             // The list is cleared even when the query fails, so a failure shows an empty list.
             listBox_file_protect_show_filelist.Items.Clear();
@@ -711,7 +710,7 @@ namespace MdmTool
             {
                 tmpbuf[i] = new string('\0', (int)MdmDriverEntity.MAX_PATH);
             }
-            UInt32 tmpnum = 0;
+            UInt32 tmpnum = MdmDriverEntity.FILE_LIST_MAX_NUM;
             Int32 ret = NativeMethods.GetAppMgrBlackList(tmpbuf, ref tmpnum);
 
             listBox_appmgr_black.Items.Clear();
@@ -920,7 +919,7 @@ namespace MdmTool
                 tmpbuf[i] = new string('\0', (int)MdmDriverEntity.MAX_PATH);
             }
 
-            UInt32 tmpnum = 0;
+            UInt32 tmpnum = MdmDriverEntity.FILE_LIST_MAX_NUM;
             Int32 ret = NativeMethods.GetUsbDiskFilterList(tmpbuf, ref tmpnum);
             listBox_usb_volume_list.Items.Clear();
             if (ret == 0)
@@ -997,9 +996,9 @@ namespace MdmTool
         {
             String[] file = new String[1];
             file[0] = textBox_usb_new_volume.Text;
-            // The pattern accepts exactly one character that is a letter or a space. Only the
-            // first character is passed on as the drive label.
-            if (file[0] == null || file[0].Length == 0 || !System.Text.RegularExpressions.Regex.IsMatch(file[0], "^[a-z A-Z]$"))
+            // The pattern accepts exactly one letter. Only the first character is passed on as the
+            // drive label.
+            if (file[0] == null || file[0].Length == 0 || !System.Text.RegularExpressions.Regex.IsMatch(file[0], "^[a-zA-Z]$"))
             {
                 System.Windows.Forms.MessageBox.Show("请输入正确的盘符");
                 return;
@@ -1820,7 +1819,7 @@ namespace MdmTool
             {
                 tmpbuf[i] = new string('\0', (int)MdmDriverEntity.MAX_PATH);
             }
-            UInt32 tmpnum = 0;
+            UInt32 tmpnum = MdmDriverEntity.FILE_LIST_MAX_NUM;
             int ret = NativeMethods.GetProcessProtectedNameList(tmpbuf, ref tmpnum);
 
             listBox_proc_protect_show_proc_namelist.Items.Clear();
@@ -1891,13 +1890,16 @@ namespace MdmTool
             {
                 valuename[i] = new string('\0', (int)MdmDriverEntity.MAX_PATH);
             }
-            UInt32 tmpnum = 0;
+            UInt32 tmpnum = MdmDriverEntity.FILE_LIST_MAX_NUM;
             int ret = NativeMethods.GetRegistryPathProtectedList(keypath, valuename, ref tmpnum);
             listBox_reg_protect_list.Items.Clear();
             if (ret == 0)
             {
                 for (i = 0; i < tmpnum; i++)
                 {
+                    // The library writes into the buffers in place; each text ends at its first NUL.
+                    keypath[i] = keypath[i].Split('\0')[0];
+                    valuename[i] = valuename[i].Split('\0')[0];
                     if (valuename[i] != null && valuename[i].Length > 0)
                     {
                         m_sRegKeyPathList[i] = keypath[i];
@@ -2068,8 +2070,10 @@ namespace MdmTool
                 }
             }
 
-            // tmpbuf is a MAX_PATH null-filled buffer for the text form of the report.
+            // tmpbuf is a MAX_PATH null-filled buffer for the text form of the report; the text
+            // written into it ends at its first NUL.
             NativeMethods.AuditReportToString(ref auditData, tmpbuf);
+            tmpbuf = tmpbuf.Split('\0')[0];
             // The caret position is saved before appending. When scrolling is off, the view is put
             // back there instead of jumping to the new line.
             int textIndex = textBox_auditlog_list.SelectionStart;

@@ -41,9 +41,18 @@ namespace MdmTool.Tests
             return (T)owner.GetType().GetField(name, Any).GetValue(owner);
         }
 
+        /// <summary>Finds a control and brings its tab to the front, as a user would.</summary>
         public static Control Find(Form form, string name)
         {
-            return form.Controls.Find(name, true).Single();
+            Control control = form.Controls.Find(name, true).Single();
+            for (Control parent = control.Parent; parent != null; parent = parent.Parent)
+            {
+                if (parent is TabPage)
+                {
+                    ((TabControl)parent.Parent).SelectedTab = (TabPage)parent;
+                }
+            }
+            return control;
         }
 
         /// <summary>What a control shows: WinForms under Mono draws its text up to the first NUL.</summary>
@@ -71,12 +80,42 @@ namespace MdmTool.Tests
             }
         }
 
-        /// <summary>A mouse click on a check box whose only wired handler is its MouseClick.</summary>
-        public static void MouseClick(Form form, string checkBox)
+        /// <summary>
+        /// Sets a check box as a click does, running its MouseClick handler where only that is
+        /// wired, and asserts that the refresh that follows reads the same state back.
+        /// </summary>
+        public static void Check(Form form, string checkBox, bool value)
         {
             CheckBox box = (CheckBox)Find(form, checkBox);
-            box.Checked = !box.Checked;
-            Call(form, checkBox + "_MouseClick", box, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+            box.Checked = value;
+            MethodInfo handler = form.GetType().GetMethod(checkBox + "_MouseClick", Any);
+            if (handler != null)
+            {
+                handler.Invoke(form, new object[] { box, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            }
+            Assert.AreEqual(value, box.Checked, checkBox);
+        }
+
+        /// <summary>Types text into a box and clicks a button; returns the messages shown.</summary>
+        public static List<string> Enter(Form form, string textBox, string text, string button, Action<Form> answer = null)
+        {
+            Find(form, textBox).Text = text;
+            return Answering(() => Click(form, button), answer);
+        }
+
+        public static void Select(Form form, string listBox, string item)
+        {
+            ListBox list = (ListBox)Find(form, listBox);
+            list.ClearSelected();
+            list.SetSelected(Array.IndexOf(Items(form, listBox), item), true);
+        }
+
+        /// <summary>The state that a MdmDriverApi getter with one ref int reports.</summary>
+        public static int State(string method)
+        {
+            object[] args = { 0 };
+            Assert.AreEqual(0, Native(method, args));
+            return (int)args[0];
         }
 
         public static void Call(object owner, string method, params object[] args)

@@ -13,23 +13,9 @@ namespace MdmTool.Tests
     /// the close and tray behaviour, each through FormMain as Program starts it.
     /// </summary>
     [TestFixture]
-    public class JobsTests
+    public class JobsTests : FormFixture
     {
         static readonly string[] drivers = { "fsfilter", "netfilter", "wpdfilter" };
-        FormMain form;
-
-        [SetUp]
-        public void Open()
-        {
-            form = Ui.Open();
-        }
-
-        [TearDown]
-        public void Quit()
-        {
-            Ui.Quit(form);
-        }
-
         static object Enum(string type, string name)
         {
             return System.Enum.Parse(typeof(FormMain).Assembly.GetType("MdmTool.MdmDriverEntity+" + type), name);

@@ -6,23 +6,14 @@ namespace MdmTool.Tests
 {
     /// <summary>The 网络管控 tab: policy, simple and advanced rules, detail view, remove, clear.</summary>
     [TestFixture]
-    public class NetFilterTests
+    public class NetFilterTests : FormFixture
     {
         const string list = "listBox_netfilter_rule_list";
-        FormMain form;
-
         [SetUp]
-        public void Open()
-        {
-            form = Ui.Open();
-            Ui.Click(form, "button_netfilter_clear");
-        }
-
         [TearDown]
-        public void Quit()
+        public void ClearRules()
         {
             Ui.Click(form, "button_netfilter_clear");
-            Ui.Quit(form);
         }
 
         void Mode(bool advanced, bool detail)

@@ -6,22 +6,8 @@ namespace MdmTool.Tests
 {
     /// <summary>The 保护功能, 应用管控 and USB管控 tabs, each list read back from the library.</summary>
     [TestFixture]
-    public class ProtectionTests
+    public class ProtectionTests : FormFixture
     {
-        FormMain form;
-
-        [SetUp]
-        public void Open()
-        {
-            form = Ui.Open();
-        }
-
-        [TearDown]
-        public void Quit()
-        {
-            Ui.Quit(form);
-        }
-
         [Test]
         public void FileProtection()
         {

@@ -3,24 +3,16 @@ using NUnit.Framework;
 namespace MdmTool.Tests
 {
     [TestFixture]
-    public class StartTests
+    public class StartTests : FormFixture
     {
         [Test]
         public void MainWindowShowsDriverStatesAndVersions()
         {
-            FormMain form = Ui.Open();
-            try
-            {
-                Assert.AreEqual("未安装", Ui.Shown(form, "label_fsfilter_state"));
-                Assert.AreEqual("未安装", Ui.Shown(form, "label_netfilter_state"));
-                Assert.AreEqual("未安装", Ui.Shown(form, "label_wpdfilter_state"));
-                Assert.AreEqual("1.0.0 (stand-in)", Ui.Shown(form, "label_info_sys_version"));
-                Assert.AreEqual(Ui.Version, Ui.Shown(form, "label_info_mdm_tool_version"));
-            }
-            finally
-            {
-                Ui.Quit(form);
-            }
+            Assert.AreEqual("未安装", Ui.Shown(form, "label_fsfilter_state"));
+            Assert.AreEqual("未安装", Ui.Shown(form, "label_netfilter_state"));
+            Assert.AreEqual("未安装", Ui.Shown(form, "label_wpdfilter_state"));
+            Assert.AreEqual("1.0.0 (stand-in)", Ui.Shown(form, "label_info_sys_version"));
+            Assert.AreEqual(Ui.Version, Ui.Shown(form, "label_info_mdm_tool_version"));
         }
     }
 }

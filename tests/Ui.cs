@@ -177,4 +177,22 @@ namespace MdmTool.Tests
             }
         }
     }
+
+    /// <summary>A fixture whose tests each open FormMain as Program does and quit it after.</summary>
+    public abstract class FormFixture
+    {
+        protected FormMain form;
+
+        [SetUp]
+        public void Open()
+        {
+            form = Ui.Open();
+        }
+
+        [TearDown]
+        public void Quit()
+        {
+            Ui.Quit(form);
+        }
+    }
 }

@@ -19,7 +19,7 @@ tests: all
 	$(XBUILD) tests/MdmTool.Tests.csproj
 
 test: tests
-	$(MONO_ENV) xvfb-run -a nunit-console -nologo -noshadow tests/bin/MdmTool.Tests.dll
+	$(MONO_ENV) xvfb-run -a -s "-screen 0 1280x1024x24 -ac" nunit-console -nologo -noshadow tests/bin/MdmTool.Tests.dll
 
 run: all
 	cd bin && $(MONO_ENV) mono MdmTool.exe

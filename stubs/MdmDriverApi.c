@@ -19,6 +19,7 @@
 
 #define SERVICE_STOPPED 1
 #define SERVICE_RUNNING 4
+#define ERROR_INVALID_PARAMETER 87
 #define ERROR_INSUFFICIENT_BUFFER 122
 #define ERROR_SERVICE_DOES_NOT_EXIST 1060
 #define STATUS_PROCESS_SIZE 36
@@ -488,7 +489,11 @@ int QueryServiceStatusEx(void *service, uint32_t infoLevel, uint32_t *status, ui
 {
     DRIVER *d = service;
     if (bytesNeeded) *bytesNeeded = STATUS_PROCESS_SIZE;
-    if (!d || infoLevel != 0 || !status || bufSize < STATUS_PROCESS_SIZE) {
+    if (!d || infoLevel != 0 || !status) {
+        g_lastError = ERROR_INVALID_PARAMETER;
+        return 0;
+    }
+    if (bufSize < STATUS_PROCESS_SIZE) {
         g_lastError = ERROR_INSUFFICIENT_BUFFER;
         return 0;
     }

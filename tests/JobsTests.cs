@@ -142,17 +142,13 @@ namespace MdmTool.Tests
         public void SafeBoot()
         {
             byte[] state = new byte[4];
-            Ui.Click(form, "radioButton_safeboot_enable");
+            Ui.Choose(form, "radioButton_safeboot_enable");
             Ui.Native("GetSafeBootState", state);
             Assert.AreEqual(1, state[0]);
-            Ui.Click(form, "button_policy_sync");
-            Assert.IsTrue(Checked("radioButton_safeboot_enable"));
 
-            Ui.Click(form, "radioButton_safeboot_disable");
+            Ui.Choose(form, "radioButton_safeboot_disable");
             Ui.Native("GetSafeBootState", state);
             Assert.AreEqual(0, state[0]);
-            Ui.Click(form, "button_policy_sync");
-            Assert.IsTrue(Checked("radioButton_safeboot_disable"));
         }
 
         [Test]
@@ -168,9 +164,7 @@ namespace MdmTool.Tests
                     Assert.AreEqual(other == device, Checked("radioButton_devmgr_" + other + "_disable"), device + " / " + other);
                     Assert.AreEqual(other != device, Checked("radioButton_devmgr_" + other + "_enable"), device + " / " + other);
                 }
-                Ui.Click(form, "radioButton_devmgr_" + device + "_enable");
-                Ui.Click(form, "button_policy_sync");
-                Assert.IsTrue(Checked("radioButton_devmgr_" + device + "_enable"), device);
+                Ui.Choose(form, "radioButton_devmgr_" + device + "_enable");
             }
         }
 

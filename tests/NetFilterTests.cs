@@ -31,12 +31,8 @@ namespace MdmTool.Tests
         [Test]
         public void Policy()
         {
-            Ui.Click(form, "radioButton_netfilter_white");
-            Ui.Click(form, "button_policy_sync");
-            Assert.IsTrue(((RadioButton)Ui.Find(form, "radioButton_netfilter_white")).Checked);
-            Ui.Click(form, "radioButton_netfilter_black");
-            Ui.Click(form, "button_policy_sync");
-            Assert.IsTrue(((RadioButton)Ui.Find(form, "radioButton_netfilter_black")).Checked);
+            Ui.Choose(form, "radioButton_netfilter_white");
+            Ui.Choose(form, "radioButton_netfilter_black");
         }
 
         [Test]

@@ -85,12 +85,8 @@ namespace MdmTool.Tests
         public void AppControl()
         {
             const string list = "listBox_appmgr_black";
-            Ui.Click(form, "radioButton_appmgr_black");
-            Ui.Click(form, "button_policy_sync");
-            Assert.IsTrue(((RadioButton)Ui.Find(form, "radioButton_appmgr_black")).Checked);
-            Ui.Click(form, "radioButton_appmgr_disable");
-            Ui.Click(form, "button_policy_sync");
-            Assert.IsTrue(((RadioButton)Ui.Find(form, "radioButton_appmgr_disable")).Checked);
+            Ui.Choose(form, "radioButton_appmgr_black");
+            Ui.Choose(form, "radioButton_appmgr_disable");
 
             Ui.Click(form, "button_appmgr_clear");
             Ui.Enter(form, "textBox_appmgr_black", "game.exe", "button_appmgr_add");

@@ -81,6 +81,17 @@ namespace MdmTool.Tests
         }
 
         /// <summary>
+        /// Clicks a radio button, then 策略同步, and asserts that the re-read from the library
+        /// leaves the same radio chosen.
+        /// </summary>
+        public static void Choose(Form form, string radio)
+        {
+            Click(form, radio);
+            Click(form, "button_policy_sync");
+            Assert.IsTrue(((RadioButton)Find(form, radio)).Checked, radio);
+        }
+
+        /// <summary>
         /// Sets a check box as a click does, running its MouseClick handler where only that is
         /// wired, and asserts that the refresh that follows reads the same state back.
         /// </summary>

@@ -2236,6 +2236,7 @@ namespace MdmTool
         private void toolStripMenuItem_mdm_quit_Click(object sender, EventArgs e)
         {
             m_bCloseFormByCallCloseFunc = true;
+            notifyIcon_mdm.Visible = false;
             this.Close();
         }
 

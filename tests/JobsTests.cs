@@ -248,6 +248,7 @@ namespace MdmTool.Tests
 
             CollectionAssert.IsEmpty(Ui.Answering(() => Ui.Quit(form)));
             Assert.IsTrue(form.IsDisposed);
+            Assert.IsFalse(icon.Visible);
         }
     }
 }

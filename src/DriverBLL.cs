@@ -35,8 +35,10 @@ namespace MdmTool
             // The controller is built before the install check, so Status is read only when the
             // service is found; the && short-circuits and an unknown name returns false without
             // querying its status.
-            ServiceController psc = new ServiceController(serviceName);
-            return IsServiceInstall(serviceName) && (ServiceControllerStatus.Running == psc.Status);
+            using (ServiceController psc = new ServiceController(serviceName))
+            {
+                return IsServiceInstall(serviceName) && (ServiceControllerStatus.Running == psc.Status);
+            }
         }
  
         //指示指定的驱动服务是否已安装

@@ -20,7 +20,7 @@ namespace MdmTool
         public const ulong DrvMdlWpdfilter = 4;
         public const ulong DrvMdlAll = 0xffffffff;
 
-        private List<NetworkInfoData> mNicData = null;
+        private List<NetworkInfoData> mNicData = new List<NetworkInfoData>();
         //当前的网卡索引
         private int mNicIndex = 0;
 
@@ -99,11 +99,11 @@ namespace MdmTool
 
         private void UpdateSoftwareInfo()
         {
-            System.String tmpinfo = new string('\0', (int)MdmDriverEntity.MAX_PATH);
+            System.Text.StringBuilder tmpinfo = new System.Text.StringBuilder((int)MdmDriverEntity.MAX_PATH);
             int i = NativeMethods.GetMdmVersion(tmpinfo, MdmDriverEntity.MAX_PATH);
             if (i == 0)
             {
-                label_info_sys_version.Text = tmpinfo;
+                label_info_sys_version.Text = tmpinfo.ToString();
             }
             else
             {
@@ -2059,7 +2059,7 @@ namespace MdmTool
 
         private void AuditReportCallback(ref UInt64 auditData)
         {
-            String tmpbuf = new string('\0', (int)MdmDriverEntity.MAX_PATH);
+            System.Text.StringBuilder tmpbuf = new System.Text.StringBuilder((int)MdmDriverEntity.MAX_PATH);
             // An audit value of 1 raises a tray balloon, but only when alerts are on and the tray
             // icon is visible (the form is hidden to the tray).
             if (auditData == 1 && checkBox_auditlog_alert.Checked == true)
@@ -2070,10 +2070,8 @@ namespace MdmTool
                 }
             }
 
-            // tmpbuf is a MAX_PATH null-filled buffer for the text form of the report; the text
-            // written into it ends at its first NUL.
+            // tmpbuf is a MAX_PATH buffer for the text form of the report.
             NativeMethods.AuditReportToString(ref auditData, tmpbuf);
-            tmpbuf = tmpbuf.Split('\0')[0];
             // The caret position is saved before appending. When scrolling is off, the view is put
             // back there instead of jumping to the new line.
             int textIndex = textBox_auditlog_list.SelectionStart;
@@ -2182,17 +2180,19 @@ namespace MdmTool
                     // it aborts the close.
                     if (m_bNotTipAgain == false)
                     {
-                        FormQuit f = new FormQuit();
-                        f.ShowDialog();
-                        if (f.DialogResult == DialogResult.OK)
+                        using (FormQuit f = new FormQuit())
                         {
-                            m_bNotTipAgain = f.g_bNotTipAgain;
-                            m_bNotifyInsteadClose = f.g_bNotifyInsteadClose;
-                        }
-                        else
-                        {
-                            e.Cancel = true;
-                            return;
+                            f.ShowDialog();
+                            if (f.DialogResult == DialogResult.OK)
+                            {
+                                m_bNotTipAgain = f.g_bNotTipAgain;
+                                m_bNotifyInsteadClose = f.g_bNotifyInsteadClose;
+                            }
+                            else
+                            {
+                                e.Cancel = true;
+                                return;
+                            }
                         }
                     }
                     // Hide-to-tray cancels the close and shows the tray icon. Double-click or the

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using System.Text;
 
 namespace MdmTool
 {
@@ -42,11 +43,10 @@ namespace MdmTool
         internal static extern uint WaitForSingleObject(IntPtr hHandle, uint dwMilliseconds);
 
         /// <summary>
-        /// Declared without SetLastError, so the value returned may have been overwritten by
-        /// runtime work between the failing call and this one.
+        /// The error code that the runtime saved right after the last call declared with
+        /// SetLastError, so runtime work since then cannot overwrite it.
         /// </summary>
-        [DllImport("kernel32.dll", EntryPoint = "GetLastError")]
-        internal static extern uint GetLastError();
+        internal static uint GetLastError() { return (uint)Marshal.GetLastWin32Error(); }
 
         [DllImport("advapi32.dll", EntryPoint = "OpenSCManager", CharSet = CharSet.Unicode)]
         internal static extern IntPtr OpenSCManager(string lpMachineName, string lpDatabaseName, uint dwDesiredAccess);
@@ -90,7 +90,7 @@ namespace MdmTool
         /// The status struct is passed by ref, so its layout must match the native structure for
         /// the info level used.
         /// </summary>
-        [DllImport("advapi32.dll", EntryPoint = "QueryServiceStatusEx", CharSet = CharSet.Unicode)]
+        [DllImport("advapi32.dll", EntryPoint = "QueryServiceStatusEx", CharSet = CharSet.Unicode, SetLastError = true)]
         internal static extern bool QueryServiceStatusEx(IntPtr hService, uint InfoLevel, ref DriverEntity.SERVICE_STATUS lpServiceStatus, uint cbBufSize, ref uint pcbBytesNeeded);
 
         [DllImport("MdmDriverApi.dll", EntryPoint = "EnableProtectProcess")]
@@ -196,13 +196,13 @@ namespace MdmTool
         internal static extern int GetUsbDiskFilterState(ref int state);
 
         /// <summary>
-        /// The drive letter goes as a single UTF-16 char because of CharSet.Unicode. The Del
-        /// counterpart has no CharSet, so its char is marshalled with the default ANSI setting.
+        /// The drive letter goes as a single UTF-16 char because of CharSet.Unicode, in the Add
+        /// and in the Del.
         /// </summary>
         [DllImport("MdmDriverApi.dll", EntryPoint = "AddUsbDiskToFilterListByLable", CharSet = CharSet.Unicode)]
         internal static extern int AddUsbDiskToFilterListByLable(char lable);
 
-        [DllImport("MdmDriverApi.dll", EntryPoint = "DelUsbDiskFromFilterListByLable")]
+        [DllImport("MdmDriverApi.dll", EntryPoint = "DelUsbDiskFromFilterListByLable", CharSet = CharSet.Unicode)]
         internal static extern int DelUsbDiskFromFilterListByLable(char lable);
 
         [DllImport("MdmDriverApi.dll", EntryPoint = "ClrUsbDiskFilterList")]
@@ -283,11 +283,11 @@ namespace MdmTool
         internal static extern int GetSafeBootState(Byte[] state);
 
         /// <summary>
-        /// A .NET string is immutable, so text written into it by native code is not seen back
-        /// through this parameter; callers must pass a string of at least maxSize characters.
+        /// The library writes the text into the caller's buffer; callers pass a StringBuilder with
+        /// a capacity of at least maxSize characters.
         /// </summary>
         [DllImport("MdmDriverApi.dll", EntryPoint = "GetMdmVersion", CharSet = CharSet.Unicode)]
-        internal static extern int GetMdmVersion([In, Out] string version, Int64 maxSize);   
+        internal static extern int GetMdmVersion(StringBuilder version, Int64 maxSize);   
 
         /*************NetFlt*************/
         [DllImport("MdmDriverApi.dll", EntryPoint = "ClrAllNetFltName")]
@@ -384,11 +384,11 @@ namespace MdmTool
         internal static extern int MdmTestAuditReport(MdmDriverEntity.AUDIT_REPORT_CONSUMER consumer = MdmDriverEntity.AUDIT_REPORT_CONSUMER.ROA_CONSUMER_MDM_CLIENT);
 
         /// <summary>
-        /// data is passed by ref as a single UInt64; the output string has the same immutability
-        /// limit as GetMdmVersion.
+        /// data is passed by ref as a single UInt64; the text is written into the caller's buffer,
+        /// as with GetMdmVersion.
         /// </summary>
         [DllImport("MdmDriverApi.dll", EntryPoint = "AuditReportToString", CharSet = CharSet.Unicode)]
-        internal static extern int AuditReportToString(ref UInt64 data, [In, Out] string info);    
+        internal static extern int AuditReportToString(ref UInt64 data, StringBuilder info);    
 
         /************DevMgr Api**********/
         [DllImport("MdmDriverApi.dll", EntryPoint = "DevMgrEnableDevice", CharSet = CharSet.Unicode)]

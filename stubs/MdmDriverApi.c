@@ -1,12 +1,14 @@
 /*
  * Stand-in for MdmDriverApi.dll, the MDM kernel drivers (MdmFsFilter, MdmNetFilter,
- * MdmWpdFilter) behind it, and the few Windows service-manager calls of advapi32.dll and
- * kernel32.dll that DriverBLL makes. None of these exist off Windows, so this library keeps in
+ * MdmWpdFilter) behind it, and the few Windows service-manager calls of advapi32.dll that
+ * DriverBLL makes. None of these exist off Windows, so this library keeps in
  * memory, for the life of the process, what the drivers would hold, and answers the calls that
  * src/ makes through NativeMethods. Mono maps the DLL names to it (stubs/MdmTool.exe.config).
  *
  * Strings are UTF-16 (16-bit chars); buffers that the caller hands in hold MAX_PATH chars.
+ * A failing service call leaves its Windows error code in errno, where Mono's SetLastError reads it.
  */
+#include <errno.h>
 #include <stdint.h>
 #include <stdio.h>
 #include <string.h>
@@ -285,8 +287,7 @@ int AddUsbDiskToFilterListByLable(wchar16 lable)
     return usb_entry(lable, entry) != 0 ? -1 : list_add(&g_usb, entry, NULL);
 }
 
-/* Declared without CharSet, so the letter arrives as one ANSI byte. */
-int DelUsbDiskFromFilterListByLable(unsigned char lable)
+int DelUsbDiskFromFilterListByLable(wchar16 lable)
 {
     wchar16 entry[3];
     return usb_entry(lable, entry) != 0 ? -1 : list_del(&g_usb, entry, NULL);
@@ -412,7 +413,6 @@ typedef struct {
 
 static DRIVER g_drivers[] = { { "MdmFsFilter", 0 }, { "MdmNetFilter", 0 }, { "MdmWpdFilter", 0 } };
 #define DRIVER_NUM (sizeof(g_drivers) / sizeof(g_drivers[0]))
-static uint32_t g_lastError;
 static int g_scManager;
 
 static DRIVER *find_driver(const wchar16 *name)
@@ -461,8 +461,6 @@ int MdmUninstallFltDriver(const wchar16 *name) { return MdmUninstallDriver(name)
 int MdmStartFltDriver(const wchar16 *name) { return MdmStartDriver(name); }
 int MdmStopFltDriver(const wchar16 *name) { return MdmStopDriver(name); }
 
-uint32_t GetLastError(void) { return g_lastError; }
-
 void *OpenSCManager(const wchar16 *machine, const wchar16 *database, uint32_t access)
 {
     (void)machine;
@@ -476,7 +474,7 @@ void *OpenService(void *scManager, const wchar16 *name, uint32_t access)
     DRIVER *d = find_driver(name);
     (void)access;
     if (scManager != &g_scManager || !d || d->state == 0) {
-        g_lastError = ERROR_SERVICE_DOES_NOT_EXIST;
+        errno = ERROR_SERVICE_DOES_NOT_EXIST;
         return NULL;
     }
     return d;
@@ -490,11 +488,11 @@ int QueryServiceStatusEx(void *service, uint32_t infoLevel, uint32_t *status, ui
     DRIVER *d = service;
     if (bytesNeeded) *bytesNeeded = STATUS_PROCESS_SIZE;
     if (!d || infoLevel != 0 || !status) {
-        g_lastError = ERROR_INVALID_PARAMETER;
+        errno = ERROR_INVALID_PARAMETER;
         return 0;
     }
     if (bufSize < STATUS_PROCESS_SIZE) {
-        g_lastError = ERROR_INSUFFICIENT_BUFFER;
+        errno = ERROR_INSUFFICIENT_BUFFER;
         return 0;
     }
     memset(status, 0, STATUS_PROCESS_SIZE);

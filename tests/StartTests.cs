@@ -11,7 +11,7 @@ namespace MdmTool.Tests
             Assert.AreEqual("未安装", Ui.Shown(form, "label_fsfilter_state"));
             Assert.AreEqual("未安装", Ui.Shown(form, "label_netfilter_state"));
             Assert.AreEqual("未安装", Ui.Shown(form, "label_wpdfilter_state"));
-            Assert.AreEqual("1.0.0 (stand-in)", Ui.Find(form, "label_info_sys_version").Text);
+            Assert.AreEqual("1.0.0 (stand-in)", Ui.Shown(form, "label_info_sys_version"));
             Assert.AreEqual(Ui.Version, Ui.Shown(form, "label_info_mdm_tool_version"));
         }
     }

@@ -55,10 +55,10 @@ namespace MdmTool.Tests
             return control;
         }
 
-        /// <summary>What a control shows: WinForms under Mono draws its text up to the first NUL.</summary>
+        /// <summary>What a control shows, its tab brought to the front.</summary>
         public static string Shown(Form form, string name)
         {
-            return Find(form, name).Text.Split('\0')[0];
+            return Find(form, name).Text;
         }
 
         public static string[] Items(Form form, string listBox)

@@ -92,8 +92,8 @@ namespace MdmTool
             bool bRet = NativeMethods.QueryServiceStatusEx(hService, 0, ref status, (uint)System.Runtime.InteropServices.Marshal.SizeOf(typeof(DriverEntity.SERVICE_STATUS)), ref bytes);
             if (!bRet)
             {
-                // GetLastError is read before CloseServiceHandle, since the close calls can
-                // overwrite the last error.
+                // GetLastError gives the code that the runtime saved right after
+                // QueryServiceStatusEx, which has SetLastError.
                 uint errCode = NativeMethods.GetLastError();
                 NativeMethods.CloseServiceHandle(hService);
                 NativeMethods.CloseServiceHandle(hSCManager);

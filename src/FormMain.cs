@@ -1085,9 +1085,9 @@ namespace MdmTool
 
             MdmDriverEntity.ENUM_TRANSPORT_POLICY policy = MdmDriverEntity.ENUM_TRANSPORT_POLICY.ENUM_BLACK_LIST;
             MdmDriverEntity.NF_TRANSPORT_RULE[] mRuletmplist = new MdmDriverEntity.NF_TRANSPORT_RULE[MdmDriverEntity.NF_RULE_TBL_OP_MAX_NUM];
-            // limit6 is in/out. It carries the buffer capacity into GetNetFltRule and the number
+            // ruleNum is in/out. It carries the buffer capacity into GetNetFltRule and the number
             // of rules returned back out.
-            UInt64 limit6 = MdmDriverEntity.NF_RULE_TBL_OP_MAX_NUM;
+            UInt64 ruleNum = MdmDriverEntity.NF_RULE_TBL_OP_MAX_NUM;
 
             ret = NativeMethods.GetNetFltPolicy(ref policy);
             if (ret == 0)
@@ -1113,11 +1113,11 @@ namespace MdmTool
             mRuleIpDict.Clear();
             // The capacity must be reset before each table read, because the previous call
             // overwrote it with a count.
-            limit6 = MdmDriverEntity.NF_RULE_TBL_OP_MAX_NUM;
-            ret = NativeMethods.GetNetFltRule(MdmDriverEntity.ENUM_RULE_TBL_IDX.ENUM_RULE_INBOUND, mRuletmplist, ref limit6);
+            ruleNum = MdmDriverEntity.NF_RULE_TBL_OP_MAX_NUM;
+            ret = NativeMethods.GetNetFltRule(MdmDriverEntity.ENUM_RULE_TBL_IDX.ENUM_RULE_INBOUND, mRuletmplist, ref ruleNum);
             if (ret == 0)
             {
-                for (index = 0; index < limit6; index++)
+                for (index = 0; index < ruleNum; index++)
                 {
                     mRuleList[mRuleListIndex] = mRuletmplist[index];
                     mRuleIdxList[mRuleListIndex] = MdmDriverEntity.ENUM_RULE_TBL_IDX.ENUM_RULE_INBOUND;
@@ -1149,13 +1149,13 @@ namespace MdmTool
                 }
             }
 
-            // Reset again because the inbound read replaced limit6 with its rule count. Outbound
+            // Reset again because the inbound read replaced ruleNum with its rule count. Outbound
             // rules are appended after the inbound ones in the same arrays.
-            limit6 = MdmDriverEntity.NF_RULE_TBL_OP_MAX_NUM;
-            ret = NativeMethods.GetNetFltRule(MdmDriverEntity.ENUM_RULE_TBL_IDX.ENUM_RULE_OUTBOUND, mRuletmplist, ref limit6);
+            ruleNum = MdmDriverEntity.NF_RULE_TBL_OP_MAX_NUM;
+            ret = NativeMethods.GetNetFltRule(MdmDriverEntity.ENUM_RULE_TBL_IDX.ENUM_RULE_OUTBOUND, mRuletmplist, ref ruleNum);
             if (ret == 0)
             {
-                for (index = 0; index < limit6; index++)
+                for (index = 0; index < ruleNum; index++)
                 {
                     mRuleList[mRuleListIndex] = mRuletmplist[index];
                     mRuleIdxList[mRuleListIndex] = MdmDriverEntity.ENUM_RULE_TBL_IDX.ENUM_RULE_OUTBOUND;

@@ -440,7 +440,7 @@ namespace MdmTool
             }
             // The action is chosen by the radio caption text. "启用" enables and "禁用" disables; any
             // other text only refreshes the view.
-            switch (source.Text.ToString())
+            switch (source.Text)
             {
                 case "启用":
                     ret = NativeMethods.EnableSafeBoot();
@@ -705,7 +705,7 @@ namespace MdmTool
 
             // Slots are pre-filled to MAX_PATH so the native call can write up to
             // FILE_LIST_MAX_NUM names.
-            string[] tmpbuf = new string[(int)MdmDriverEntity.FILE_LIST_MAX_NUM];
+            string[] tmpbuf = new string[MdmDriverEntity.FILE_LIST_MAX_NUM];
             for (i = 0; i < MdmDriverEntity.FILE_LIST_MAX_NUM; i++)
             {
                 tmpbuf[i] = new string('\0', (int)MdmDriverEntity.MAX_PATH);
@@ -740,7 +740,7 @@ namespace MdmTool
             policy = new MdmDriverEntity.APP_MANAGER_POLICY();
             // Defaults to 0 (off), so an unrecognised caption sends "off" to the driver.
             policy.iEnablePolicy = 0;
-            switch (source.Text.ToString())
+            switch (source.Text)
             {
                 case "关闭":
                     policy.iEnablePolicy = 0;
@@ -913,7 +913,7 @@ namespace MdmTool
             }
 
             //usb磁盘显示列表
-            string[] tmpbuf = new string[(int)MdmDriverEntity.FILE_LIST_MAX_NUM];
+            string[] tmpbuf = new string[MdmDriverEntity.FILE_LIST_MAX_NUM];
             for (i = 0; i < MdmDriverEntity.FILE_LIST_MAX_NUM; i++)
             {
                 tmpbuf[i] = new string('\0', (int)MdmDriverEntity.MAX_PATH);
@@ -1198,7 +1198,7 @@ namespace MdmTool
             TextBox source = (TextBox)sender;
             String showTip = null;
             //小数点的二次处理：
-            if ((e.KeyChar != '.') && !Char.IsNumber((char)e.KeyChar) && (e.KeyChar != 13) && e.KeyChar != 8)
+            if ((e.KeyChar != '.') && !Char.IsNumber(e.KeyChar) && (e.KeyChar != 13) && e.KeyChar != 8)
             {
                 e.Handled = true;
                 return;
@@ -1591,9 +1591,8 @@ namespace MdmTool
 
                 // Simple mode sends a single address through a separate call, widened into a ulong
                 // array of one.
-                UInt32 tmpip = NetUtils.IpToInt(tmpbuf);
                 ulong[] iplist = new ulong[1];
-                iplist[0] = tmpip;
+                iplist[0] = NetUtils.IpToInt(tmpbuf);
 
                 if (NativeMethods.MdmAddNetFltIp(iplist, 1) != 0)
                 {
@@ -1618,7 +1617,7 @@ namespace MdmTool
 
             // Defaults to blacklist when the caption matches neither option.
             MdmDriverEntity.ENUM_TRANSPORT_POLICY policy = MdmDriverEntity.ENUM_TRANSPORT_POLICY.ENUM_BLACK_LIST;
-            switch (source.Text.ToString())
+            switch (source.Text)
             {
                 case "网络白名单":
                     policy = MdmDriverEntity.ENUM_TRANSPORT_POLICY.ENUM_WHITE_LIST;
@@ -1814,7 +1813,7 @@ namespace MdmTool
             }
 
             //更新当前的受保护进程列表
-            string[] tmpbuf = new string[(int)MdmDriverEntity.FILE_LIST_MAX_NUM];
+            string[] tmpbuf = new string[MdmDriverEntity.FILE_LIST_MAX_NUM];
             for (i = 0; i < MdmDriverEntity.FILE_LIST_MAX_NUM; i++)
             {
                 tmpbuf[i] = new string('\0', (int)MdmDriverEntity.MAX_PATH);
@@ -2164,8 +2163,7 @@ namespace MdmTool
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             //用户关闭
-            CloseReason closeReason = e.CloseReason;
-            switch (closeReason)
+            switch (e.CloseReason)
             {
                 case CloseReason.UserClosing:
                     // Set by the tray "quit" item, so that close skips the prompt and the
@@ -2379,7 +2377,7 @@ namespace MdmTool
                 return;
             }
 
-            switch (source.Text.ToString())
+            switch (source.Text)
             {
                 case "启用":
                     ret = NativeMethods.DevMgrEnableDevice(MdmDriverEntity.DEVICE_MANAGER_DEV_TYPE.DeviceMgrDevTypeVoiceCapture);
@@ -2475,7 +2473,7 @@ namespace MdmTool
                 return;
             }
 
-            switch (source.Text.ToString())
+            switch (source.Text)
             {
                 case "启用":
                     ret = NativeMethods.DevMgrEnableDevice(MdmDriverEntity.DEVICE_MANAGER_DEV_TYPE.DeviceMgrDevTypeVoiceSpeaker);
@@ -2503,7 +2501,7 @@ namespace MdmTool
                 return;
             }
 
-            switch (source.Text.ToString())
+            switch (source.Text)
             {
                 case "启用":
                     ret = NativeMethods.DevMgrEnableDevice(MdmDriverEntity.DEVICE_MANAGER_DEV_TYPE.DeviceMgrDevTypeBluetooth);
@@ -2531,7 +2529,7 @@ namespace MdmTool
                 return;
             }
 
-            switch (source.Text.ToString())
+            switch (source.Text)
             {
                 case "启用":
                     ret = NativeMethods.DevMgrEnableDevice(MdmDriverEntity.DEVICE_MANAGER_DEV_TYPE.DeviceMgrDevTypeCamera);
@@ -2560,7 +2558,7 @@ namespace MdmTool
                 return;
             }
 
-            switch (source.Text.ToString())
+            switch (source.Text)
             {
                 case "启用":
                     ret = NativeMethods.DevMgrEnableDevice(MdmDriverEntity.DEVICE_MANAGER_DEV_TYPE.DeviceMgrDevTypeWifi);
